@@ -76,7 +76,6 @@ namespace commonServices
             if (!string.IsNullOrEmpty(inputStr))
             {
                 RegexOptions options = RegexOptions.None;
-                options |= RegexOptions.IgnoreCase;
                 // All printable chars are between 0x21 and 0x7E.
                 Regex nonprinter = new Regex("[^!-~]", options);
                 if (nonprinter.IsMatch(inputStr))

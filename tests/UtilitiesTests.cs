@@ -36,6 +36,7 @@ namespace commonServices.Tests
         [Theory]
         [InlineData("!09AZaz~", false)]
         [InlineData("0011 22334455", true)]
+        [InlineData("\u212A", true)]
         public void containsNonPrintableCharsKeepsToRange(string inputStr, bool expected)
         {
             Assert.Equal(expected, Utilities.containsNonPrintableChars(inputStr));
