@@ -75,9 +75,8 @@ namespace commonServices
 
             if (!string.IsNullOrEmpty(inputStr))
             {
-                RegexOptions options = RegexOptions.None;
                 // All printable chars are between 0x21 and 0x7E.
-                Regex nonprinter = new Regex("[^!-~]", options);
+                Regex nonprinter = new Regex("[^!-~]");
                 if (nonprinter.IsMatch(inputStr))
                 {
                     containsNP = true;
