@@ -54,7 +54,7 @@ namespace commonServices
                 // "001122334455", colons go in at 2, 5, 8, 11 and 14, giving "00:11:22:33:44:55".
                 // The bound is re-read as the string grows, so no colon is added after the last
                 // byte pair.
-                for (j = 2; j <= (macList[i].Length - 2); j++, j += 2)
+                for (j = 2; j <= (macList[i].Length - 2); j += 3)
                 {
                     macList[i] = macList[i].Insert(j, ":");
                 }
